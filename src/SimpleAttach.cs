@@ -10,21 +10,21 @@ public class SimpleAttach : MonoBehaviour
 
     Interactable interactable;
     public AudioSource audioSource;
-    int count1;
+    int childCount;
     // Start is called before the first frame update
     void Start()
     {
         this.interactable = GetComponent<Interactable>();
         this.audioSource = GetComponent<AudioSource>();
         // Child count is read once, so children added or removed after Start are not scanned.
-        count1 = this.transform.childCount;
+        childCount = this.transform.childCount;
     }
 
     // Update is called once per frame
     void Update()
     {
         // When several children are hovered, the last active one in child order sets the clip.
-        for (int i=0; i<count1; i++) {
+        for (int i=0; i<childCount; i++) {
             if (this.transform.GetChild(i).GetComponent<SimpleAttach2>().isActive)
             {
                 audioSource.clip = this.transform.GetChild(i).GetComponent<AudioSource>().clip;
@@ -45,7 +45,7 @@ public class SimpleAttach : MonoBehaviour
         bool isGrabEnded = hand.IsGrabEnding(this.gameObject);
 
         if (startingGrabType != GrabTypes.None) {
-            Debug.Log(count1);
+            Debug.Log(childCount);
         }
     }
 }
